@@ -119,7 +119,8 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                 //Setting The  Task Title
                 this.label_HomePageTitle.Text = "QUICK LINKS";
 
-                this.m_objQuick.Visible = false;
+                //Display QuickLinks User Control 
+                this.m_objQuick.Visible = true;
                 this.m_objUpdate.Visible = false;
                 this.m_objAboutUs.Visible = false;
                 this.webBrowser_Updates.Visible = false;
