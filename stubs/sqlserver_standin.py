@@ -201,7 +201,6 @@ class Server:
 class Session:
     def __init__(self):
         self.database = "master"
-        self.login_database = "master"
 
 
 # ---- TDS encoding -------------------------------------------------------------------------
@@ -293,45 +292,35 @@ class Reader:
             out += self.take(size)
 
     def value(self):
-        """Reads one RPC parameter's TYPE_INFO and value."""
+        """Reads one RPC parameter's TYPE_INFO and value: INTN or NVARCHAR, as SQLServer sends."""
         kind = self.unpack("B")
-        if kind in (0x26, 0x68, 0x6D, 0x24):      # INTN, BITN, FLTN, GUID
+        if kind == 0x26:
             self.take(1)
-            size = self.unpack("B")
-            raw = self.take(size)
-            if size == 0:
-                return None
-            if kind == 0x24:
-                return uuid.UUID(bytes_le=raw)
-            if kind == 0x6D:
-                return struct.unpack("<d" if size == 8 else "<f", raw)[0]
-            return int.from_bytes(raw, "little", signed=True)
-        if kind in (0xE7, 0xEF, 0xA7, 0xAF, 0xA5, 0xAD):
+            raw = self.take(self.unpack("B"))
+            return int.from_bytes(raw, "little", signed=True) if raw else None
+        if kind == 0xE7:
             max_size = self.unpack("<H")
-            if kind in (0xE7, 0xEF, 0xA7, 0xAF):
-                self.take(5)
-            raw = self.plp() if max_size == 0xFFFF else self.take_sized()
-            if raw is None or kind in (0xA5, 0xAD):
-                return raw
-            return raw.decode("utf-16-le" if kind in (0xE7, 0xEF) else "latin-1")
+            self.take(5)
+            if max_size == 0xFFFF:
+                raw = self.plp()
+            else:
+                size = self.unpack("<H")
+                raw = None if size == 0xFFFF else self.take(size)
+            return None if raw is None else raw.decode("utf-16-le")
         raise SqlError(8016, "The stand-in does not read parameters of TDS type 0x%02X." % kind)
-
-    def take_sized(self):
-        size = self.unpack("<H")
-        return None if size == 0xFFFF else self.take(size)
 
 
 class Handler(socketserver.BaseRequestHandler):
     def read_message(self):
-        data, kind, status = b"", None, 0
+        data = b""
         while True:
             header = self.receive(8)
             if len(header) < 8:
-                return None, None, 0
+                return None, None
             kind, status, length = header[0], header[1], struct.unpack(">H", header[2:4])[0]
             data += self.receive(length - 8)
             if status & 0x01:
-                return kind, data, status
+                return kind, data
 
     def receive(self, count):
         out = b""
@@ -353,7 +342,7 @@ class Handler(socketserver.BaseRequestHandler):
         self.packet_size, self.session = 4096, None
         server = self.server.standin
         while True:
-            kind, data, status = self.read_message()
+            kind, data = self.read_message()
             if kind is None:
                 return
             if kind == 0x12:
@@ -363,11 +352,7 @@ class Handler(socketserver.BaseRequestHandler):
                     return
             elif self.session is None:
                 return
-            elif kind == 0x06:
-                self.send(done(0xFD, 0x20))
             elif kind in (0x01, 0x03):
-                if status & 0x18:
-                    self.session.database = self.session.login_database
                 self.request_reply(server, kind, data)
             else:
                 self.send(error_token(8009, "Unsupported TDS packet type.") + done(0xFD, 0x02))
@@ -400,7 +385,7 @@ class Handler(socketserver.BaseRequestHandler):
                       + done(0xFD, 0x02))
             return False
         self.session = Session()
-        self.session.database = self.session.login_database = database
+        self.session.database = database
         ack = b"\x01" + tds_version[::-1] + b_varchar("Microsoft SQL Server") + bytes([15, 0, 0x07, 0xD0])
         self.send(env_change(1, b_varchar(database), b_varchar("master"))
                   + env_change(7, bytes([5]) + COLLATION, b"\x00")
@@ -428,11 +413,8 @@ class Handler(socketserver.BaseRequestHandler):
                 params = dict(values[2:])
             else:
                 text = data[reader.pos:].decode("utf-16-le")
-            before = self.session.database
             result = server.execute(self.session, text, params)
             reply = b""
-            if self.session.database != before:
-                reply += env_change(1, b_varchar(self.session.database), b_varchar(before))
             if result is not None:
                 columns, rows = result
                 reply += result_set(columns, rows)

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using TORTEZA.PrinoVex.Recovery.SQLDecryptor;
+using TORTEZA.PrinoVex.Recovery.SQLDecryptor.TelsaLin;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -142,6 +143,21 @@ namespace TORTEZA.Tests
             objInfo.RedirectStandardOutput = true;
             m_objProcess = Process.Start(objInfo);
             m_strServer = m_objProcess.StandardOutput.ReadLine().Substring("listening on ".Length);
+        }
+
+        /// <summary>
+        /// A SQLServer connected to the database with the stand-in's login.
+        /// </summary>
+        public SQLServer Connect(string p_strDBName)
+        {
+            SQLServer objSQLServer = new SQLServer();
+            objSQLServer.m_strServerName = m_strServer;
+            objSQLServer.m_strDBName = p_strDBName;
+            objSQLServer.m_LoginMode = SQLServer.m_enumLoginMode.SQL;
+            objSQLServer.m_strUsrName = USER;
+            objSQLServer.m_strPwd = PASSWORD;
+            Assert.True(objSQLServer.Connect());
+            return objSQLServer;
         }
 
         public void Dispose()

@@ -155,10 +155,12 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
             panel_Main = new Panel();
             panel_Main.Dock = DockStyle.Fill;
             button_Next = new Button();
+            button_Next.Name = "button_Next";
             button_Next.Text = "Next";
             button_Next.Location = new Point(690, 8);
             button_Next.Click += new EventHandler(button_Next_Click);
             button_Export = new Button();
+            button_Export.Name = "button_Export";
             button_Export.Text = "Export";
             button_Export.Location = new Point(690, 8);
             button_Export.Click += new EventHandler(button_Export_Click);
