@@ -58,7 +58,9 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor.TelsaLin
 
         #region Public Methods
         /// <summary>
-        /// Opens m_objSQlConn to m_strServerName, into m_strDBName when that is set. Never throws.
+        /// Opens m_objSQlConn to the server m_strServerName alone, so that a server without the
+        /// source database opens too; the queries of one database change to m_strDBName first.
+        /// Never throws.
         /// </summary>
         public override bool Connect()
         {
@@ -66,7 +68,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor.TelsaLin
             {
                 if (m_objSQlConn != null)
                     m_objSQlConn.Dispose();
-                m_objSQlConn = new SqlConnection(BuildConnectionString(m_strServerName, m_strDBName, m_LoginMode, m_strUsrName, m_strPwd));
+                m_objSQlConn = new SqlConnection(BuildConnectionString(m_strServerName, null, m_LoginMode, m_strUsrName, m_strPwd));
                 m_objSQlConn.Open();
                 return true;
             }
@@ -120,6 +122,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor.TelsaLin
         /// </summary>
         public void GetEncryptedDatabaseTriggers(ref List<string> p_lstNames)
         {
+            m_objSQlConn.ChangeDatabase(m_strDBName);
             foreach (object[] objRow in ReadRows(new SqlCommand(ENCRYPTED_DATABASE_TRIGGERS_QUERY, m_objSQlConn)))
                 p_lstNames.Add((string)objRow[0]);
         }
@@ -220,6 +223,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor.TelsaLin
 
         private List<object[]> ReadEncryptedObjects(string p_strType)
         {
+            m_objSQlConn.ChangeDatabase(m_strDBName);
             m_objSQLCmd = new SqlCommand(ENCRYPTED_OBJECTS_QUERY, m_objSQlConn);
             m_objSQLCmd.Parameters.AddWithValue("@p_strType", p_strType);
             return ReadRows(m_objSQLCmd);
@@ -241,14 +245,15 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor.TelsaLin
         }
 
         /// <summary>
-        /// Finds the object's id with the given query, then decrypts its imageval with the key
-        /// made from the database's family_guid, the object id and the number (subobjid).
+        /// Finds the object's id in m_strDBName with the given query, then decrypts its imageval with
+        /// the key made from the database's family_guid, the object id and the number (subobjid).
         /// </summary>
         private bool DecryptObject(string p_strObjectIdQuery, string p_strObjectName, string p_strNumber, out string p_strOutput)
         {
             p_strOutput = null;
             try
             {
+                m_objSQlConn.ChangeDatabase(m_strDBName);
                 m_objSQLCmd = new SqlCommand(p_strObjectIdQuery, m_objSQlConn);
                 m_objSQLCmd.Parameters.AddWithValue("@p_strObjectName", p_strObjectName);
                 object objId = m_objSQLCmd.ExecuteScalar();

@@ -25,6 +25,7 @@ namespace TORTEZA.Tests
         /// </summary>
         public ExportTests()
         {
+            ExportUserControl.m_isAddedFlag_Export_DB = false;
             Ui.Raise(Ui.Find<Button>(m_objForm, "buttonStart"));
             ConnectUserControl objConnect = (ConnectUserControl)Ui.Shown(m_objForm);
             objConnect.radioButton_SQLServerAuthentication.Checked = true;
@@ -58,9 +59,9 @@ namespace TORTEZA.Tests
             return Ui.Answer("OK", () => Ui.Raise(Ui.Find<Button>(m_objForm, "button_Export"))).ToArray();
         }
 
-        private object Scalar(string p_strDBName, string p_strQuery, string p_strObjectName)
+        private object Scalar(StandIn p_objServer, string p_strDBName, string p_strQuery, string p_strObjectName)
         {
-            using (SqlConnection objConn = new SqlConnection("Data Source=" + m_objStandIn.m_strServer + ";Initial Catalog=" + p_strDBName + ";User ID=" + StandIn.USER + ";Password=" + StandIn.PASSWORD))
+            using (SqlConnection objConn = new SqlConnection("Data Source=" + p_objServer.m_strServer + ";Initial Catalog=" + p_strDBName + ";User ID=" + StandIn.USER + ";Password=" + StandIn.PASSWORD))
             {
                 objConn.Open();
                 SqlCommand objCmd = new SqlCommand(p_strQuery, objConn);
@@ -120,14 +121,39 @@ namespace TORTEZA.Tests
             m_objServerNd.Checked = true;
             Assert.Empty(Export());
             Assert.Contains("Exported objects: 6", m_objForm.m_objReport.textBox_Report.Text);
+            Assert.Equal(new[] { "usp_PurgeArchive" }, ObjectsCreatedIn(m_objStandIn, "ArchiveDB"));
+        }
+
+        /// <summary>
+        /// Checks that every object of SalesDB stands in the database, and returns its encrypted ones.
+        /// </summary>
+        private List<string> ObjectsCreatedIn(StandIn p_objServer, string p_strDBName)
+        {
             foreach (string strName in ALL_OBJECTS.Where(n => n != "trg_Sales_Ddl"))
-                Assert.IsType<int>(Scalar("ArchiveDB", "SELECT OBJECT_ID(@p_strObjectName)", strName));
-            Assert.IsType<int>(Scalar("ArchiveDB", "SELECT object_id FROM sys.triggers WHERE parent_class = 0 AND name = @p_strObjectName", "trg_Sales_Ddl"));
+                Assert.IsType<int>(Scalar(p_objServer, p_strDBName, "SELECT OBJECT_ID(@p_strObjectName)", strName));
+            Assert.IsType<int>(Scalar(p_objServer, p_strDBName, "SELECT object_id FROM sys.triggers WHERE parent_class = 0 AND name = @p_strObjectName", "trg_Sales_Ddl"));
             List<string> lstEncrypted = new List<string>();
-            SQLServer objArchive = m_objStandIn.Connect("ArchiveDB");
-            objArchive.GetEncryptedObjects(ref lstEncrypted, "P", "TR", "FN", "V");
-            objArchive.GetEncryptedDatabaseTriggers(ref lstEncrypted);
-            Assert.Equal(new[] { "usp_PurgeArchive" }, lstEncrypted);
+            SQLServer objDatabase = p_objServer.Connect(p_strDBName);
+            objDatabase.GetEncryptedObjects(ref lstEncrypted, "P", "TR", "FN", "V");
+            objDatabase.GetEncryptedDatabaseTriggers(ref lstEncrypted);
+            return lstEncrypted;
+        }
+
+        [Fact]
+        public void ExportToSqlServerOnAnotherServerListsItsDatabasesAndCreatesTheObjectsThere()
+        {
+            using (StandIn objTarget = new StandIn("seed_target.sql"))
+            {
+                m_objServerNd.Checked = true;
+                Ui.Find<ComboBox>(m_objExport, "comboBox_Server_Names_Export").Text = objTarget.m_strServer;
+                Ui.Find<RadioButton>(m_objExport, "radioButton_ExportSQLServerAuth").Checked = true;
+                Assert.Empty(Ui.Answer("OK", () => Ui.Raise(m_objExport.comboBox_ConnectDatabase_Export, "OnDropDown")));
+                Assert.Equal(new[] { "master", "Archive" }, m_objExport.comboBox_ConnectDatabase_Export.Items.Cast<string>());
+                m_objExport.comboBox_ConnectDatabase_Export.SelectedItem = "Archive";
+                Assert.Empty(Export());
+                Assert.StartsWith("Exported objects: 6", m_objForm.m_objReport.textBox_Report.Text);
+                Assert.Empty(ObjectsCreatedIn(objTarget, "Archive"));
+            }
         }
 
         [Fact]

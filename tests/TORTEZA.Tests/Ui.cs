@@ -123,7 +123,7 @@ namespace TORTEZA.Tests
     }
 
     /// <summary>
-    /// The SQL Server stand-in of stubs/, started on a free port with its seed.
+    /// The SQL Server stand-in of stubs/, started on a free port with a seed of stubs/.
     /// </summary>
     public sealed class StandIn : IDisposable
     {
@@ -132,13 +132,13 @@ namespace TORTEZA.Tests
         public readonly string m_strServer;
         private readonly Process m_objProcess;
 
-        public StandIn()
+        public StandIn(string p_strSeed = "seed.sql")
         {
             string strRoot = Ui.ProgramFolder;
             while (!Directory.Exists(Path.Combine(strRoot, "stubs")))
                 strRoot = Path.GetDirectoryName(strRoot);
             string strStubs = Path.Combine(strRoot, "stubs");
-            ProcessStartInfo objInfo = new ProcessStartInfo("python3", string.Format("\"{0}/sqlserver_standin.py\" --port 0 --login {1}:{2} --seed \"{0}/seed.sql\"", strStubs, USER, PASSWORD));
+            ProcessStartInfo objInfo = new ProcessStartInfo("python3", string.Format("\"{0}/sqlserver_standin.py\" --port 0 --login {1}:{2} --seed \"{0}/{3}\"", strStubs, USER, PASSWORD, p_strSeed));
             objInfo.UseShellExecute = false;
             objInfo.RedirectStandardOutput = true;
             m_objProcess = Process.Start(objInfo);

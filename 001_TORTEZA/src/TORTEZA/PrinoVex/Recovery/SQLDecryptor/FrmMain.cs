@@ -123,6 +123,16 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                 Directory.CreateDirectory(m_strPrinoVexFolderPath);
                 m_objSQLServer.m_strExportFolderPath = m_strPrinoVexFolderPath;
             }
+            // The Database Name drop-down points the shared SQLServer at the target server and its
+            // login, so it is pointed back at the source, as the Connect screen holds it, to decrypt.
+            // InitializeSQLDecryptorVariables sets the login mode only for SQL Server Authentication.
+            m_objSQLServer.m_LoginMode = SQLServer.m_enumLoginMode.Windows;
+            m_objConnect.InitializeSQLDecryptorVariables();
+            if (!((Decryptor)m_objSQLServer).Connect())
+            {
+                Util.ShowAlert(ConfigurationManager.Title, Messages.CONNECTION_FAILED_ALERT);
+                return;
+            }
             m_objSQLServer.m_blWithEncryption = m_objExport.radioButton_WithEncryption.Checked;
 
             Hashtable hashTblSP, hashTblTr, hashTblFun, hashTblViews, hashTblDBTr, hashTblAll;
