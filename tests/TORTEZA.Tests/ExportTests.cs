@@ -145,8 +145,10 @@ namespace TORTEZA.Tests
             using (StandIn objTarget = new StandIn("seed_target.sql"))
             {
                 m_objServerNd.Checked = true;
-                Ui.Find<ComboBox>(m_objExport, "comboBox_Server_Names_Export").Text = objTarget.m_strServer;
                 Ui.Find<RadioButton>(m_objExport, "radioButton_ExportSQLServerAuth").Checked = true;
+                Assert.Empty(Ui.Answer("OK", () => Ui.Raise(m_objExport.comboBox_ConnectDatabase_Export, "OnDropDown")));
+                Assert.Contains("SalesDB", m_objExport.comboBox_ConnectDatabase_Export.Items.Cast<string>());
+                Ui.Find<ComboBox>(m_objExport, "comboBox_Server_Names_Export").Text = objTarget.m_strServer;
                 Assert.Empty(Ui.Answer("OK", () => Ui.Raise(m_objExport.comboBox_ConnectDatabase_Export, "OnDropDown")));
                 Assert.Equal(new[] { "master", "Archive" }, m_objExport.comboBox_ConnectDatabase_Export.Items.Cast<string>());
                 m_objExport.comboBox_ConnectDatabase_Export.SelectedItem = "Archive";

@@ -99,12 +99,13 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
 					if(objAvailableSQLServerRow[0].ToString().ToUpper().Equals(Dns.GetHostName().ToUpper()))
 					{
 						// Each entry is "ServerName\InstanceName". For example, "HOST" and
-						// "SQLEXPRESS" give "HOST\SQLEXPRESS".
-						comboBox_Server_Names_main_List.Items.Add(objAvailableSQLServerRow["ServerName"] + "\\" + objAvailableSQLServerRow["InstanceName"]);
+						// "SQLEXPRESS" give "HOST\SQLEXPRESS"; a default instance, with no
+						// instance name, gives "HOST".
+						comboBox_Server_Names_main_List.Items.Add(objAvailableSQLServerRow["ServerName"] + (objAvailableSQLServerRow["InstanceName"].ToString() == "" ? "" : "\\" + objAvailableSQLServerRow["InstanceName"]));
 					}
 					else
 					{
-						comboBox_Server_Names_main_List.Items.Add(objAvailableSQLServerRow["ServerName"] + "\\" + objAvailableSQLServerRow["InstanceName"]);
+						comboBox_Server_Names_main_List.Items.Add(objAvailableSQLServerRow["ServerName"] + (objAvailableSQLServerRow["InstanceName"].ToString() == "" ? "" : "\\" + objAvailableSQLServerRow["InstanceName"]));
 					}
 				}
             }
@@ -148,6 +149,11 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
         {
             try
             {
+                // A drop-down while the previous worker still connects leaves that worker to
+                // finish and fill the list.
+                if (m_objBackGroundWorker != null && m_objBackGroundWorker.IsBusy)
+                    return;
+
                 //If the combobox is clicked.Clear all the fields.
                 if (radioButton_WindowsAuthentication.Checked)
                 {
@@ -183,8 +189,8 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                     m_objSQLServer.m_strPwd = textBox_ConnectPassword.Text;
                 }
 
-                // Each drop-down starts a new connection attempt. The previous worker is disposed
-                // first, so only one worker is referenced at a time.
+                // Each drop-down after the previous worker finished starts a new connection
+                // attempt. That worker is disposed first, so only one is referenced at a time.
                 if (m_objBackGroundWorker != null)   //If the object is not null ,then dispose it.
                 {
                     m_objBackGroundWorker.Dispose();
@@ -230,6 +236,8 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                     m_objSQLServer.m_strUsrName = this.textBox_ConnectUserName.Text;
                     m_objSQLServer.m_strPwd = this.textBox_ConnectPassword.Text;
                 }
+                else
+                    m_objSQLServer.m_LoginMode = SQLServer.m_enumLoginMode.Windows;
 
                 // The database name is assigned here whatever the argument count, so the name set
                 // above is overwritten with the same text.
@@ -330,7 +338,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
             }
             catch (Exception)
             {
-                ;
+                m_blConnectSuccessfull = false;
             }
         }
 
@@ -353,13 +361,13 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                     List<string> strDBNmsLst = new List<string>();
                     try
                     {
-                        // A failure while reading names is ignored. An empty list then goes to
-                        // PopulateDatabaseCombobox, so the user sees an empty database list
-                        // instead of an alert.
+                        // A failure while reading names is shown to the user. The names read so
+                        // far still go to PopulateDatabaseCombobox.
                         m_objSQLServer.GetDatabaseNames(ref strDBNmsLst);
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        Util.ShowAlert(ConfigurationManager.Title, ex.Message);
                     }
                     PopulateDatabaseCombobox(ref strDBNmsLst);
                 }

@@ -141,6 +141,12 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
             this.comboBox_Server_Names_Export.DropDown += new EventHandler(comboBox_Server_Names_Export_DropDown);
 
             this.comboBox_Server_Names_Export.SelectedIndexChanged += new EventHandler(comboBox_Server_Names_Export_SelectedIndexChanged);
+            // A server name typed by hand, another login mode or other credentials invalidate the
+            // cached database list too.
+            this.comboBox_Server_Names_Export.TextChanged += new EventHandler(comboBox_Server_Names_Export_SelectedIndexChanged);
+            this.radioButton_ExportSQLServerAuth.CheckedChanged += new EventHandler(comboBox_Server_Names_Export_SelectedIndexChanged);
+            this.textBox_ExportUserName.TextChanged += new EventHandler(comboBox_Server_Names_Export_SelectedIndexChanged);
+            this.textBox_ExportPassword.TextChanged += new EventHandler(comboBox_Server_Names_Export_SelectedIndexChanged);
 
             this.m_objSQLServer = m_objSQLServer;
         }
@@ -392,11 +398,11 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
             }
             catch (Exception expE57)
             { }
-            // The preview tree is a public field set from outside, so it is expanded in its own
-            // try block; if it is null, the database triggers already added are kept.
+            // The tree is expanded in its own try block, so the database triggers already added
+            // are kept if it fails.
             try
             {
-                treeView_PreviewObjects.ExpandAll();
+                treeView_ExportObjects.ExpandAll();
             }
             catch (Exception expE57Expand)
             { }
@@ -569,10 +575,9 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                         // "0".
                         p_hashTblChkedSP.Add(objTreeNd.Text, objTreeNd.Tag);
                         // The combined table is keyed by object name across all categories. If a
-                        // name is checked in two categories, for example a procedure and a view
-                        // both called "X", Hashtable.Add throws on the second. The rest of that
-                        // category is then skipped and left out of both tables.
-                        p_hashTblChkedObjs.Add(objTreeNd.Text, objTreeNd.Tag);
+                        // name is checked in two categories, for example a procedure and a
+                        // database trigger both called "X", it holds that name once.
+                        p_hashTblChkedObjs[objTreeNd.Text] = objTreeNd.Tag;
                     }
                 }
             }
@@ -585,7 +590,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                     if (objTreeNd.Checked)
                     {
                         p_hashTblChkedTr.Add(objTreeNd.Text, objTreeNd.Tag);
-                        p_hashTblChkedObjs.Add(objTreeNd.Text, objTreeNd.Tag);
+                        p_hashTblChkedObjs[objTreeNd.Text] = objTreeNd.Tag;
                     }
                 }
             }
@@ -598,7 +603,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                     if (objTreeNd.Checked)
                     {
                         p_hashTblChkedFun.Add(objTreeNd.Text, objTreeNd.Tag);
-                        p_hashTblChkedObjs.Add(objTreeNd.Text, objTreeNd.Tag);
+                        p_hashTblChkedObjs[objTreeNd.Text] = objTreeNd.Tag;
                     }
                 }
             }
@@ -611,7 +616,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                     if (objTreeNd.Checked)
                     {
                         p_hashTblChkedViews.Add(objTreeNd.Text, objTreeNd.Tag);
-                        p_hashTblChkedObjs.Add(objTreeNd.Text, objTreeNd.Tag);
+                        p_hashTblChkedObjs[objTreeNd.Text] = objTreeNd.Tag;
                     }
                 }
             }
@@ -624,7 +629,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                     if (objTreeNd.Checked)
                     {
                         p_hashTblChkedDataBaseTrigger.Add(objTreeNd.Text, objTreeNd.Tag);
-                        p_hashTblChkedObjs.Add(objTreeNd.Text, objTreeNd.Tag);
+                        p_hashTblChkedObjs[objTreeNd.Text] = objTreeNd.Tag;
                     }
                 }
             }
@@ -903,11 +908,11 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                 m_blCurrentAfterChkEvntOn = true;
                 try
                 {
-                    // The server and database nodes are recognised only by their text matching the
-                    // current server or database name. Category nodes are recognised by their
-                    // fixed labels further down, so a database whose name equals a label such as
-                    // "Views" goes through both branches.
-                    if (p_objCheckedArg.Node.Text == m_objSQLServer.m_strServerName || p_objCheckedArg.Node.Text == m_objSQLServer.m_strDBName)
+                    // The server and database nodes are recognised as the nodes AddServerNameNd
+                    // made, as the shared SQLServer object may since point at the export target.
+                    // Category nodes are recognised by their fixed labels further down, so a
+                    // database whose name equals a label such as "Views" goes through both branches.
+                    if (p_objCheckedArg.Node == m_objServerNameNd || p_objCheckedArg.Node == m_objdatabaseNd)
                     {
                         if (p_objCheckedArg.Node.Checked)
                         {
@@ -1016,9 +1021,8 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
             try
             {
                 // This static flag caches the database list across drop-downs and across every
-                // instance of this control. It is reset only when a server is selected or the
-                // server list is re-enumerated, so changing the login or credentials alone does
-                // not reload the list.
+                // instance of this control. It is reset when the server, the login mode or the
+                // credentials change, or the server list is re-enumerated.
                 if (m_isAddedFlag_Export_DB)
                 {
                     return;
@@ -1078,9 +1082,9 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                         List<string> m_strDBNmsLst = new List<string>();
                         try
                         {
-                            // If listing the databases fails, the error is logged and the empty
-                            // list still goes to the combo, and the list is marked as loaded. The
-                            // user then sees an empty list until the server selection changes.
+                            // If listing the databases fails, the error is logged and shown, the
+                            // names read so far still go to the combo, and the list is marked as
+                            // loaded until the server or the login changes.
                             m_objSQLServer.GetDatabaseNames(ref m_strDBNmsLst);
 
                         }
@@ -1089,6 +1093,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                             Decryptor.m_objLogFile.Error("Runtime Error In DropDownExport comboBox_ConnectDatabase_Export_DropDown");
                             Decryptor.m_objLogFile.Error(expGetDatabaseNames.Message);
                             Decryptor.m_objLogFile.Error(expGetDatabaseNames.StackTrace);
+                            Util.ShowAlert(ConfigurationManager.Title, expGetDatabaseNames.Message);
                         }
                         PopulateDatabaseCombobox(ref m_strDBNmsLst);
                         // The list is marked loaded only after a successful connection, so a
@@ -1380,16 +1385,16 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                         {
                             // Only instances on this machine are kept: column 0 is compared with
                             // the host name ignoring case. The entry is built as server,
-                            // backslash, instance; for a default instance with an empty
-                            // InstanceName, host "PC1" gives "PC1\".
+                            // backslash, instance; a default instance, with an empty
+                            // InstanceName, gives the host name alone, such as "PC1".
                             if (dr[0].ToString().ToUpper().Equals(Dns.GetHostName().ToUpper()))
-                                comboBox_Server_Names_Export.Items.Add(dr["ServerName"] + "\\" + dr["InstanceName"]);
+                                comboBox_Server_Names_Export.Items.Add(dr["ServerName"] + (dr["InstanceName"].ToString() == "" ? "" : "\\" + dr["InstanceName"]));
                         }));
                     }
                     else
                     {
                         if (dr[0].ToString().ToUpper().Equals(Dns.GetHostName().ToUpper()))
-                            comboBox_Server_Names_Export.Items.Add(dr["ServerName"] + "\\" + dr["InstanceName"]);
+                            comboBox_Server_Names_Export.Items.Add(dr["ServerName"] + (dr["InstanceName"].ToString() == "" ? "" : "\\" + dr["InstanceName"]));
                     }
                     // Clearing the flag on each row stops any later drop-down from enumerating
                     // again; with no rows returned the flag is left as it was.

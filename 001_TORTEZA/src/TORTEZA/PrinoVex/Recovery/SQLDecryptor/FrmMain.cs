@@ -99,9 +99,8 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
             m_objExport.PopulateStoreProcedures(ref hashTblSpNames);
             m_objExport.PopulateTriggers(ref lstTriNames);
             m_objExport.PopulateFunctions(ref lstFunNames);
-            m_objExport.PopulateDatabaseTrigger(ref lstDBTriNames);
-            // PopulateViews expands the tree, so views are filled last.
             m_objExport.PopulateViews(ref lstViewNames);
+            m_objExport.PopulateDatabaseTrigger(ref lstDBTriNames);
             m_objExport.InitializeExportControls();
             DisplayUserControl(m_objExport);
         }
@@ -125,8 +124,6 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
             }
             // The Database Name drop-down points the shared SQLServer at the target server and its
             // login, so it is pointed back at the source, as the Connect screen holds it, to decrypt.
-            // InitializeSQLDecryptorVariables sets the login mode only for SQL Server Authentication.
-            m_objSQLServer.m_LoginMode = SQLServer.m_enumLoginMode.Windows;
             m_objConnect.InitializeSQLDecryptorVariables();
             if (!((Decryptor)m_objSQLServer).Connect())
             {

@@ -21,8 +21,8 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
 
         #region Events
         /// <summary>
-        /// Every link handler swallows exceptions, so a missing file or failed launch leaves the
-        /// user with no feedback.
+        /// A failed launch of the help file is logged; the other link handlers swallow exceptions,
+        /// so a failed launch there leaves the user with no feedback.
         /// </summary>
         private void linkLabel_Help_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
@@ -33,8 +33,9 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                 string sFilePath = ConfigurationManager.HelpFile.ToString();
                 System.Diagnostics.Process.Start(sFilePath);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                TelsaLin.Decryptor.m_objLogFile.Error("Help File Not Open " + ex);
             }
         }
         private void linkLabel_OnlineSupport_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
