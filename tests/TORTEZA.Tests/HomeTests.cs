@@ -52,7 +52,7 @@ namespace TORTEZA.Tests
         [Fact]
         public void ExitClosesMainWindow()
         {
-            Ui.Raise(Button("ExitBackupRecovery"));
+            Ui.Raise(Button("button_Exit"));
             Assert.True(m_objForm.IsDisposed);
         }
 

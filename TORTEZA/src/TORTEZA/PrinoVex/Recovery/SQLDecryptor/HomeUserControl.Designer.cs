@@ -24,7 +24,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
             this.panel_HomePage = new System.Windows.Forms.Panel();
             this.webBrowser_Updates = new System.Windows.Forms.WebBrowser();
             this.panel_HomePageButtons = new System.Windows.Forms.Panel();
-            this.ExitBackupRecovery = new System.Windows.Forms.Button();
+            this.button_Exit = new System.Windows.Forms.Button();
             this.ReActivation_Button = new System.Windows.Forms.Button();
             this.button_Prerequisite = new System.Windows.Forms.Button();
             this.button_Buy = new System.Windows.Forms.Button();
@@ -97,7 +97,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
             // 
             // panel_HomePageButtons
             // 
-            this.panel_HomePageButtons.Controls.Add(this.ExitBackupRecovery);
+            this.panel_HomePageButtons.Controls.Add(this.button_Exit);
             this.panel_HomePageButtons.Controls.Add(this.ReActivation_Button);
             this.panel_HomePageButtons.Controls.Add(this.button_Prerequisite);
             this.panel_HomePageButtons.Controls.Add(this.button_Buy);
@@ -111,16 +111,16 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
             this.panel_HomePageButtons.Size = new System.Drawing.Size(132, 285);
             this.panel_HomePageButtons.TabIndex = 0;
             // 
-            // ExitBackupRecovery
+            // button_Exit
             // 
-            this.ExitBackupRecovery.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.ExitBackupRecovery.Location = new System.Drawing.Point(26, 94);
-            this.ExitBackupRecovery.Name = "ExitBackupRecovery";
-            this.ExitBackupRecovery.Size = new System.Drawing.Size(90, 27);
-            this.ExitBackupRecovery.TabIndex = 13;
-            this.ExitBackupRecovery.Text = "Exit";
-            this.ExitBackupRecovery.UseVisualStyleBackColor = true;
-            this.ExitBackupRecovery.Click += new System.EventHandler(this.ExitBackupRecovery_Click);
+            this.button_Exit.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.button_Exit.Location = new System.Drawing.Point(26, 94);
+            this.button_Exit.Name = "button_Exit";
+            this.button_Exit.Size = new System.Drawing.Size(90, 27);
+            this.button_Exit.TabIndex = 13;
+            this.button_Exit.Text = "Exit";
+            this.button_Exit.UseVisualStyleBackColor = true;
+            this.button_Exit.Click += new System.EventHandler(this.button_Exit_Click);
             // 
             // ReActivation_Button
             // 
@@ -143,7 +143,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
             this.button_Prerequisite.TabIndex = 12;
             this.button_Prerequisite.Text = "Pre-requisite";
             this.button_Prerequisite.UseVisualStyleBackColor = true;
-            this.button_Prerequisite.Click += new System.EventHandler(this.button1_Click);
+            this.button_Prerequisite.Click += new System.EventHandler(this.button_Prerequisite_Click);
             // 
             // button_Buy
             // 
@@ -156,7 +156,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
             this.button_Buy.Text = "Buy";
             this.button_Buy.UseVisualStyleBackColor = true;
             this.button_Buy.Visible = false;
-            this.button_Buy.Click += new System.EventHandler(this.panel_HomePageButtons_Click);
+            this.button_Buy.Click += new System.EventHandler(this.button_Buy_Click);
             // 
             // button_AboutUs
             // 
@@ -243,6 +243,6 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
         private System.Windows.Forms.Button button_Buy;
         private System.Windows.Forms.Button button_Prerequisite;
         private System.Windows.Forms.Button ReActivation_Button;
-        private System.Windows.Forms.Button ExitBackupRecovery;
+        private System.Windows.Forms.Button button_Exit;
     }
 }

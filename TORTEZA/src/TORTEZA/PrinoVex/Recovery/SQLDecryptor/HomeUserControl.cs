@@ -202,10 +202,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
 
         }
 
-        /// <summary>
-        /// Despite its name, this handler is wired to button_Buy's Click in the designer.
-        /// </summary>
-        private void panel_HomePageButtons_Click(object sender, EventArgs e)
+        private void button_Buy_Click(object sender, EventArgs e)
         {
 
             try
@@ -226,10 +223,10 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
         /// Wired to button_Prerequisite; ShowDialog is modal, so this control waits until the
         /// prerequisite form closes.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void button_Prerequisite_Click(object sender, EventArgs e)
         {
-            _Pre_requisite_Form v=new _Pre_requisite_Form();
-            v.ShowDialog();
+            _Pre_requisite_Form objPrerequisiteForm = new _Pre_requisite_Form();
+            objPrerequisiteForm.ShowDialog();
         }
 
         private void ReActivation_Button_Click(object sender, EventArgs e)
@@ -264,7 +261,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
         }
 
 
-        private void ExitBackupRecovery_Click(object sender, EventArgs e)
+        private void button_Exit_Click(object sender, EventArgs e)
         {
             // objParentFrmObject is a public field the owning form must assign before Exit can be
             // used; the constructor leaves it null.
