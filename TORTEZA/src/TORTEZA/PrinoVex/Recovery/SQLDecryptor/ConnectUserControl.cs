@@ -328,7 +328,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                 // This runs on the worker thread. The result reaches the completion handler only
                 // through m_blConnectSuccessfull, so the flag must be set on every path before
                 // this method returns.
-                if (((Decryptor)m_objSQLServer).Connect())
+                if (m_objSQLServer.Connect())
                 {
                     m_objSQLServer.GetSQLVersion();
                     m_blConnectSuccessfull = true;

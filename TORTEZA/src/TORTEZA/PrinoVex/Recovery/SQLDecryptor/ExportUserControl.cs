@@ -238,7 +238,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
         {
             try
             {
-                if (this.m_objServerNameNd is TreeNode)
+                if (this.m_objServerNameNd != null)
                 {
                     this.m_objServerNameNd = null;
                 }
@@ -1040,8 +1040,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                     m_objSQLServer.m_strServerName = "";
                 }
 
-                if (comboBox_ConnectDatabase_Export.Items is ComboBox.ObjectCollection)
-                    comboBox_ConnectDatabase_Export.Items.Clear();
+                comboBox_ConnectDatabase_Export.Items.Clear();
 
                 // The server name comes from the combo text, so a name typed by hand is used even
                 // when it is not in the list.
@@ -1060,10 +1059,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                     m_objBackGroundWorker.Dispose();
                     m_objBackGroundWorker = null;
                 }
-                // Connect is reached by casting the shared object to Decryptor, so the object
-                // passed to the constructor must be a Decryptor for this step to succeed; if the
-                // cast fails, the outer catch logs it.
-                if (((Decryptor)m_objSQLServer).Connect())
+                if (m_objSQLServer.Connect())
                 {
                     m_objSQLServer.GetSQLVersion();
                     this.m_blConnectSuccessfull = true;
@@ -1157,7 +1153,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
         {
             // Runs on a worker thread; the result goes back through a field that the completion
             // handler reads on the UI thread.
-            if (((Decryptor)m_objSQLServer).Connect())
+            if (m_objSQLServer.Connect())
             {
                 m_objSQLServer.GetSQLVersion();
                 this.m_blConnectSuccessfull = true;
@@ -1319,12 +1315,9 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                     System.ComponentModel.BackgroundWorker f_objBackGroundWorker = new System.ComponentModel.BackgroundWorker();
                     comboBox_Server_Names_Export.UseWaitCursor = true;
 
-                    if (comboBox_ConnectDatabase_Export.Items is ComboBox.ObjectCollection)
-                    {
-                        comboBox_ConnectDatabase_Export.Items.Clear();
-                        comboBox_ConnectDatabase_Export.SelectedIndex = -1;
-                        comboBox_ConnectDatabase_Export.Refresh();
-                    }
+                    comboBox_ConnectDatabase_Export.Items.Clear();
+                    comboBox_ConnectDatabase_Export.SelectedIndex = -1;
+                    comboBox_ConnectDatabase_Export.Refresh();
 
                     comboBox_Server_Names_Export.UseWaitCursor = false;
                 }
@@ -1404,14 +1397,12 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                 {
                     this.Invoke(new MethodInvoker(delegate
                     {
-                        if (comboBox_ConnectDatabase_Export.Items is ComboBox.ObjectCollection)
-                            comboBox_ConnectDatabase_Export.Items.Clear();
+                        comboBox_ConnectDatabase_Export.Items.Clear();
                     }));
                 }
                 else
                 {
-                    if (comboBox_ConnectDatabase_Export.Items is ComboBox.ObjectCollection)
-                        comboBox_ConnectDatabase_Export.Items.Clear();
+                    comboBox_ConnectDatabase_Export.Items.Clear();
                 }
 
                 comboBox_Server_Names_Export.UseWaitCursor = false;

@@ -76,7 +76,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
             List<string> lstTriNames = new List<string>(), lstFunNames = new List<string>(), lstViewNames = new List<string>(), lstDBTriNames = new List<string>();
             try
             {
-                if (!((Decryptor)m_objSQLServer).Connect())
+                if (!m_objSQLServer.Connect())
                 {
                     Util.ShowAlert(ConfigurationManager.Title, Messages.CONNECTION_FAILED_ALERT);
                     return;
@@ -125,7 +125,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
             // The Database Name drop-down points the shared SQLServer at the target server and its
             // login, so it is pointed back at the source, as the Connect screen holds it, to decrypt.
             m_objConnect.InitializeSQLDecryptorVariables();
-            if (!((Decryptor)m_objSQLServer).Connect())
+            if (!m_objSQLServer.Connect())
             {
                 Util.ShowAlert(ConfigurationManager.Title, Messages.CONNECTION_FAILED_ALERT);
                 return;

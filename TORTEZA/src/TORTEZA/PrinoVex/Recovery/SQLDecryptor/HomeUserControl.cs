@@ -209,7 +209,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
             {
                 // Unlike the other handlers here, a failure to open the purchase link is logged
                 // rather than dropped silently.
-                string buylink = ConfigurationManager.BuyOnlineSite.ToString();
+                string buylink = ConfigurationManager.BuyOnlineSite;
                 System.Diagnostics.Process.Start(buylink);
             }
             catch (Exception ex)

@@ -30,7 +30,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
             {
                 // Process.Start on .NET Framework uses the shell by default, so the help file
                 // opens in whatever program is associated with its extension.
-                string sFilePath = ConfigurationManager.HelpFile.ToString();
+                string sFilePath = ConfigurationManager.HelpFile;
                 System.Diagnostics.Process.Start(sFilePath);
             }
             catch (Exception ex)
@@ -92,7 +92,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
             try
             {
                 // Same purchase link as the Home Buy button, but here a failure is not logged.
-                string sFilePath = ConfigurationManager.BuyOnlineSite.ToString();
+                string sFilePath = ConfigurationManager.BuyOnlineSite;
                 System.Diagnostics.Process.Start(sFilePath);
             }
             catch (Exception)
