@@ -96,7 +96,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
 
 				foreach (DataRow objAvailableSQLServerRow in objAvailableSQLServers.Rows)
 				{
-					if(objAvailableSQLServerRow[0].ToString().ToUpper().Equals(Dns.GetHostName().ToUpper()))
+					if(objAvailableSQLServerRow["ServerName"].ToString().ToUpper().Equals(Dns.GetHostName().ToUpper()))
 					{
 						// Each entry is "ServerName\InstanceName". For example, "HOST" and
 						// "SQLEXPRESS" give "HOST\SQLEXPRESS"; a default instance, with no

@@ -117,7 +117,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
         /// only at the end. The parameterless constructor never stores one, so handlers that use it
         /// fail or are caught.
         /// </summary>
-        public ExportUserControl(TelsaLin.SQLServer m_objSQLServer)
+        public ExportUserControl(TelsaLin.SQLServer p_objSQLServer)
         {
             //Setting default values for the Private Members.
             this.m_objSQLServer = null;//assigning null to sql server object
@@ -148,7 +148,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
             this.textBox_ExportUserName.TextChanged += new EventHandler(comboBox_Server_Names_Export_SelectedIndexChanged);
             this.textBox_ExportPassword.TextChanged += new EventHandler(comboBox_Server_Names_Export_SelectedIndexChanged);
 
-            this.m_objSQLServer = m_objSQLServer;
+            this.m_objSQLServer = p_objSQLServer;
         }
         /// <summary>
         /// Clears the Tree Nodes in the Treeview of Export User Control
@@ -1075,13 +1075,13 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                     }
                     else
                     {
-                        List<string> m_strDBNmsLst = new List<string>();
+                        List<string> strDBNmsLst = new List<string>();
                         try
                         {
                             // If listing the databases fails, the error is logged and shown, the
                             // names read so far still go to the combo, and the list is marked as
                             // loaded until the server or the login changes.
-                            m_objSQLServer.GetDatabaseNames(ref m_strDBNmsLst);
+                            m_objSQLServer.GetDatabaseNames(ref strDBNmsLst);
 
                         }
                         catch (Exception expGetDatabaseNames)
@@ -1091,7 +1091,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                             Decryptor.m_objLogFile.Error(expGetDatabaseNames.StackTrace);
                             Util.ShowAlert(ConfigurationManager.Title, expGetDatabaseNames.Message);
                         }
-                        PopulateDatabaseCombobox(ref m_strDBNmsLst);
+                        PopulateDatabaseCombobox(ref strDBNmsLst);
                         // The list is marked loaded only after a successful connection, so a
                         // failed connection is retried on the next drop-down.
                         m_isAddedFlag_Export_DB = true;
@@ -1179,13 +1179,13 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                 }
                 else
                 {
-                    List<string> m_strDBNmsLst = new List<string>();
+                    List<string> strDBNmsLst = new List<string>();
                     try
                     {
 
                         // Database names are fetched in the completion handler, which runs on the
                         // UI thread, so this call blocks the UI while it runs.
-                        m_objSQLServer.GetDatabaseNames(ref m_strDBNmsLst);
+                        m_objSQLServer.GetDatabaseNames(ref strDBNmsLst);
                     }
                     catch (Exception ee)
                     {
@@ -1194,7 +1194,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                         Decryptor.m_objLogFile.Error(ee.StackTrace);
                     }
 
-                    PopulateDatabaseCombobox(ref m_strDBNmsLst);
+                    PopulateDatabaseCombobox(ref strDBNmsLst);
 
                 }
             }
@@ -1219,14 +1219,9 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
 
                 if (p_strDBNmsLst.Count > 0)
                 {
-                    int intSeq;
                     foreach (string strDB in p_strDBNmsLst)
                     {
-                        intSeq = comboBox_ConnectDatabase_Export.Items.Add(strDB.Trim());
-                        if (intSeq <= 0)
-                        {
-                            intSeq++;
-                        }
+                        comboBox_ConnectDatabase_Export.Items.Add(strDB.Trim());
                     }
                 }
             }
@@ -1312,7 +1307,6 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                     Cursor.Current = Cursors.WaitCursor;
                     AddServernamesToComboBox();
                     Cursor.Current = Cursors.Default;
-                    System.ComponentModel.BackgroundWorker f_objBackGroundWorker = new System.ComponentModel.BackgroundWorker();
                     comboBox_Server_Names_Export.UseWaitCursor = true;
 
                     comboBox_ConnectDatabase_Export.Items.Clear();
@@ -1376,17 +1370,17 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                     {
                         this.Invoke(new MethodInvoker(delegate
                         {
-                            // Only instances on this machine are kept: column 0 is compared with
+                            // Only instances on this machine are kept: ServerName is compared with
                             // the host name ignoring case. The entry is built as server,
                             // backslash, instance; a default instance, with an empty
                             // InstanceName, gives the host name alone, such as "PC1".
-                            if (dr[0].ToString().ToUpper().Equals(Dns.GetHostName().ToUpper()))
+                            if (dr["ServerName"].ToString().ToUpper().Equals(Dns.GetHostName().ToUpper()))
                                 comboBox_Server_Names_Export.Items.Add(dr["ServerName"] + (dr["InstanceName"].ToString() == "" ? "" : "\\" + dr["InstanceName"]));
                         }));
                     }
                     else
                     {
-                        if (dr[0].ToString().ToUpper().Equals(Dns.GetHostName().ToUpper()))
+                        if (dr["ServerName"].ToString().ToUpper().Equals(Dns.GetHostName().ToUpper()))
                             comboBox_Server_Names_Export.Items.Add(dr["ServerName"] + (dr["InstanceName"].ToString() == "" ? "" : "\\" + dr["InstanceName"]));
                     }
                     // Clearing the flag on each row stops any later drop-down from enumerating
