@@ -186,7 +186,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                 treeView_ExportObjects.Nodes.Clear();
 
             }
-            catch (Exception expnExportClear)
+            catch (Exception)
             {
 
             }
@@ -216,11 +216,11 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                     this.comboBox_ConnectDatabase_Export.Text = m_objSQLServer.m_strDBName;//assigning the database name to comboBox_ConnectDatabase_Export
 
                 }
-                catch (Exception exp_SetControlState_EncryptionMode2)
+                catch (Exception expSetControlValues)
                 {
                     Decryptor.m_objLogFile.Error("In InitializeExportControls");
-                    Decryptor.m_objLogFile.Error(exp_SetControlState_EncryptionMode2.Message);
-                    Decryptor.m_objLogFile.Error(exp_SetControlState_EncryptionMode2.StackTrace);
+                    Decryptor.m_objLogFile.Error(expSetControlValues.Message);
+                    Decryptor.m_objLogFile.Error(expSetControlValues.StackTrace);
                 }
 
             }
@@ -251,7 +251,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                 this.treeView_ExportObjects.Nodes.Add(this.m_objServerNameNd);
                 this.m_objServerNameNd.Nodes.Add(this.m_objdatabaseNd);
             }
-            catch (Exception expE52)
+            catch (Exception)
             { }
         }
         /// <summary>
@@ -283,7 +283,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                     m_objStoredProcedureNd.Nodes.Add(objTreeNd);
                 }
             }
-            catch (Exception expE53)
+            catch (Exception)
             { }
         }
         /// <summary>
@@ -311,7 +311,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                     m_objTriggersNd.Nodes.Add(objTreeNt);
                 }
             }
-            catch (Exception expE54)
+            catch (Exception)
             { }
         }
         /// <summary>
@@ -337,7 +337,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                     m_objFunctionsNd.Nodes.Add(objTreeN);
                 }
             }
-            catch (Exception expE55)
+            catch (Exception)
             { }
         }
         /// <summary>
@@ -367,7 +367,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                 // later appear collapsed.
                 treeView_ExportObjects.ExpandAll();
             }
-            catch (Exception expE56)
+            catch (Exception)
             { }
         }
         /// <summary>
@@ -396,7 +396,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                     m_objDBTriggersNd.Nodes.Add(objDBTriNode);
                 }
             }
-            catch (Exception expE57)
+            catch (Exception)
             { }
             // The tree is expanded in its own try block, so the database triggers already added
             // are kept if it fails.
@@ -404,7 +404,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
             {
                 treeView_ExportObjects.ExpandAll();
             }
-            catch (Exception expE57Expand)
+            catch (Exception)
             { }
         }
         /// <summary>
@@ -444,7 +444,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                 }
 
             }
-            catch (Exception expE58)
+            catch (Exception)
             { }
         }
         /// <summary>
@@ -491,7 +491,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                     }
                 }
             }
-            catch (Exception vexploration)
+            catch (Exception)
             {
 
             }
@@ -581,7 +581,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                     }
                 }
             }
-            catch (Exception expE63)
+            catch (Exception)
             { }
             try
             {
@@ -594,7 +594,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                     }
                 }
             }
-            catch (Exception expE64)
+            catch (Exception)
             { }
             try
             {
@@ -607,7 +607,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                     }
                 }
             }
-            catch (Exception expE65)
+            catch (Exception)
             { }
             try
             {
@@ -620,7 +620,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                     }
                 }
             }
-            catch (Exception expE66)
+            catch (Exception)
             { }
             try
             {
@@ -633,7 +633,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                     }
                 }
             }
-            catch (Exception expE67)
+            catch (Exception)
             { }
 
         }
@@ -712,11 +712,11 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                 }
             }
 
-            catch (Exception exp_ExportUserControl_EncryptionCondition)
+            catch (Exception expExportSQLScripts)
             {
                 Decryptor.m_objLogFile.Error("In radioButton_ExportSQLScripts_CheckedChanged");
-                Decryptor.m_objLogFile.Error(exp_ExportUserControl_EncryptionCondition.Message);
-                Decryptor.m_objLogFile.Error(exp_ExportUserControl_EncryptionCondition.StackTrace);
+                Decryptor.m_objLogFile.Error(expExportSQLScripts.Message);
+                Decryptor.m_objLogFile.Error(expExportSQLScripts.StackTrace);
             }
 
         }
@@ -730,7 +730,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                 foreach (TreeNode objTreeNd in m_objStoredProcedureNd.Nodes)
                     objTreeNd.Checked = true;
             }
-            catch (Exception expE67)
+            catch (Exception)
             { }
         }
         /// <summary>
@@ -745,7 +745,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                     objTreeNd.Checked = false;
                 }
             }
-            catch (Exception expE68)
+            catch (Exception)
             { }
         }
         /// <summary>
@@ -760,7 +760,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                 foreach (TreeNode objTreeNd in m_objdatabaseNd.Nodes)
                     m_objdatabaseNd.Checked = true;
             }
-            catch (Exception expE68)
+            catch (Exception)
             { }
         }
         /// <summary>
@@ -777,7 +777,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                     objTreeNd.Checked = false;
                 }
             }
-            catch (Exception expE68)
+            catch (Exception)
             { }
         }
 
@@ -791,7 +791,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                 foreach (TreeNode objTreeNd in m_objTriggersNd.Nodes)
                     objTreeNd.Checked = true;
             }
-            catch (Exception expE69)
+            catch (Exception)
             { }
         }
         /// <summary>
@@ -806,7 +806,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                     objTreeNd.Checked = false;
                 }
             }
-            catch (Exception expE70)
+            catch (Exception)
             { }
         }
         /// <summary>
@@ -819,7 +819,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                 foreach (TreeNode objTreeNd in m_objFunctionsNd.Nodes)
                     objTreeNd.Checked = true;
             }
-            catch (Exception expE71)
+            catch (Exception)
             { }
         }
         /// <summary>
@@ -834,7 +834,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                     objTreeNd.Checked = false;
                 }
             }
-            catch (Exception expE72)
+            catch (Exception)
             { }
         }
         /// <summary>
@@ -847,7 +847,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                 foreach (TreeNode objTreeNd in m_objViewsNd.Nodes)
                     objTreeNd.Checked = true;
             }
-            catch (Exception expE73)
+            catch (Exception)
             { }
         }
         /// <summary>
@@ -860,7 +860,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                 foreach (TreeNode objTreeNd in m_objDBTriggersNd.Nodes)
                     objTreeNd.Checked = true;
             }
-            catch (Exception expE74)
+            catch (Exception)
             { }
         }
         /// <summary>
@@ -875,7 +875,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                     objTreeNd.Checked = false;
                 }
             }
-            catch (Exception expE75)
+            catch (Exception)
             { }
         }
         /// <summary>
@@ -890,7 +890,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                     objTreeNd.Checked = false;
                 }
             }
-            catch (Exception expE76)
+            catch (Exception)
             { }
         }
         /// <summary>
@@ -987,7 +987,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                             UnCheckDataBaseTrigger();
                     }
                 }
-                catch (Exception expE77)
+                catch (Exception)
                 { }
                 m_blCurrentAfterChkEvntOn = false;
             }
@@ -1187,22 +1187,22 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                         // UI thread, so this call blocks the UI while it runs.
                         m_objSQLServer.GetDatabaseNames(ref strDBNmsLst);
                     }
-                    catch (Exception ee)
+                    catch (Exception expGetDatabaseNames)
                     {
                         Decryptor.m_objLogFile.Error("Runtime Error In DropDownExport m_objBackGroundWorker_RunWorkerCompleted");
-                        Decryptor.m_objLogFile.Error(ee.Message);
-                        Decryptor.m_objLogFile.Error(ee.StackTrace);
+                        Decryptor.m_objLogFile.Error(expGetDatabaseNames.Message);
+                        Decryptor.m_objLogFile.Error(expGetDatabaseNames.StackTrace);
                     }
 
                     PopulateDatabaseCombobox(ref strDBNmsLst);
 
                 }
             }
-            catch (Exception eee)
+            catch (Exception expRunWorkerCompleted)
             {
                 Decryptor.m_objLogFile.Error("DropDownExport m_objBackGroundWorker_RunWorkerCompleted");
-                Decryptor.m_objLogFile.Error(eee.Message);
-                Decryptor.m_objLogFile.Error(eee.StackTrace);
+                Decryptor.m_objLogFile.Error(expRunWorkerCompleted.Message);
+                Decryptor.m_objLogFile.Error(expRunWorkerCompleted.StackTrace);
             }
         }
 
@@ -1264,11 +1264,11 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
 
 
             }
-            catch (Exception e11)
+            catch (Exception expClick)
             {
                 Decryptor.m_objLogFile.Error("In comboBox_Server_Names_Export_Click");
-                Decryptor.m_objLogFile.Error(e11.Message);
-                Decryptor.m_objLogFile.Error(e11.StackTrace);
+                Decryptor.m_objLogFile.Error(expClick.Message);
+                Decryptor.m_objLogFile.Error(expClick.StackTrace);
             }
         }
         /// <summary>
@@ -1347,11 +1347,11 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                 }
                 comboBox_Server_Names_Export.UseWaitCursor = false;
             }
-            catch (Exception expSysMain)
+            catch (Exception expRunWorkerCompleted)
             {
                 Decryptor.m_objLogFile.Error("In f_objBackGroundWorker_RunWorkerCompleted");
-                Decryptor.m_objLogFile.Error(expSysMain.Message);
-                Decryptor.m_objLogFile.Error(expSysMain.StackTrace);
+                Decryptor.m_objLogFile.Error(expRunWorkerCompleted.Message);
+                Decryptor.m_objLogFile.Error(expRunWorkerCompleted.StackTrace);
             }
         }
 
@@ -1401,7 +1401,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
 
                 comboBox_Server_Names_Export.UseWaitCursor = false;
             }
-            catch (Exception eE78)
+            catch (Exception)
             {
                 Decryptor.m_objLogFile.Error("In f_objBackGroundWorker_DoWork");
             }
@@ -1461,7 +1461,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
                 ComboboxEntry_Servername();//Adding servername
 
             }
-            catch (Exception excep)
+            catch (Exception)
             {
 
             }
@@ -1870,7 +1870,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
 
         #endregion
 
-        #region Private MEl
+        #region Controls
         private System.ComponentModel.IContainer components = null;
         private TableLayoutPanel tableLayoutPanel_Export;
         private TableLayoutPanel tableLayoutPanel_ExportBody;
