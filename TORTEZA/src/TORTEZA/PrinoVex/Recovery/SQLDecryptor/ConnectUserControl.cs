@@ -502,7 +502,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
             this.tableLayoutPanel_AllignControls = new System.Windows.Forms.TableLayoutPanel();
             this.panel_ConnectControls = new System.Windows.Forms.Panel();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.label_SupportedVersions = new System.Windows.Forms.Label();
             this.comboBox_Server_Names_main_List = new System.Windows.Forms.ComboBox();
             this.pictureBox_Connecting = new System.Windows.Forms.PictureBox();
             this.comboBox_ConnectDatabaseName = new System.Windows.Forms.ComboBox();
@@ -596,7 +596,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
             // panel_ConnectControls
             // 
             this.panel_ConnectControls.Controls.Add(this.pictureBox1);
-            this.panel_ConnectControls.Controls.Add(this.label1);
+            this.panel_ConnectControls.Controls.Add(this.label_SupportedVersions);
             this.panel_ConnectControls.Controls.Add(this.comboBox_Server_Names_main_List);
             this.panel_ConnectControls.Controls.Add(this.pictureBox_Connecting);
             this.panel_ConnectControls.Controls.Add(this.comboBox_ConnectDatabaseName);
@@ -624,16 +624,16 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
             this.pictureBox1.TabStop = false;
             this.pictureBox1.Click += new System.EventHandler(this.pictureBox_Information);
             // 
-            // label1
+            // label_SupportedVersions
             // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label1.ForeColor = System.Drawing.Color.Blue;
-            this.label1.Location = new System.Drawing.Point(219, 53);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(226, 13);
-            this.label1.TabIndex = 14;
-            this.label1.Text = "(Supports upto SQL Server 2022.)";
+            this.label_SupportedVersions.AutoSize = true;
+            this.label_SupportedVersions.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label_SupportedVersions.ForeColor = System.Drawing.Color.Blue;
+            this.label_SupportedVersions.Location = new System.Drawing.Point(219, 53);
+            this.label_SupportedVersions.Name = "label_SupportedVersions";
+            this.label_SupportedVersions.Size = new System.Drawing.Size(226, 13);
+            this.label_SupportedVersions.TabIndex = 14;
+            this.label_SupportedVersions.Text = "(Supports upto SQL Server 2022.)";
             // 
             // comboBox_Server_Names_main_List
             // 
@@ -877,7 +877,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
         public PictureBox pictureBox_Connecting;
         private Label label_Title;
         private ComboBox comboBox_Server_Names_main_List;
-        private Label label1;
+        private Label label_SupportedVersions;
         private PictureBox pictureBox1;
     }
 }

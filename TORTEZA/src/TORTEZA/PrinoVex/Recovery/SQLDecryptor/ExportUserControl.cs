@@ -1002,11 +1002,11 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
 
         }
         /// <summary>
-        ///  Calls on the Enter event of the groupBox1 control.
+        ///  Calls on the Enter event of the groupBox_OutputMode control.
         /// </summary>
         /// <param name="sender">object containing the event data</param>
         /// <param name="e">EventArgs containing the event data</param>
-        private void groupBox1_Enter(object sender, EventArgs e)
+        private void groupBox_OutputMode_Enter(object sender, EventArgs e)
         {
 
         }
@@ -1494,7 +1494,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
             this.tableLayoutPanel_Export = new System.Windows.Forms.TableLayoutPanel();
             this.tableLayoutPanel_ExportBody = new System.Windows.Forms.TableLayoutPanel();
             this.panel_ExportControls = new System.Windows.Forms.Panel();
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.groupBox_OutputMode = new System.Windows.Forms.GroupBox();
             this.radioButton_WithEncryption = new System.Windows.Forms.RadioButton();
             this.radioButton_WithoutEncryption = new System.Windows.Forms.RadioButton();
             this.groupBox_TargetDatabase = new System.Windows.Forms.GroupBox();
@@ -1520,7 +1520,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
             this.tableLayoutPanel_Export.SuspendLayout();
             this.tableLayoutPanel_ExportBody.SuspendLayout();
             this.panel_ExportControls.SuspendLayout();
-            this.groupBox1.SuspendLayout();
+            this.groupBox_OutputMode.SuspendLayout();
             this.groupBox_TargetDatabase.SuspendLayout();
             this.groupBox_ExportUserCredentials.SuspendLayout();
             this.groupBox_ExportToAs.SuspendLayout();
@@ -1563,7 +1563,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
             // 
             // panel_ExportControls
             // 
-            this.panel_ExportControls.Controls.Add(this.groupBox1);
+            this.panel_ExportControls.Controls.Add(this.groupBox_OutputMode);
             this.panel_ExportControls.Controls.Add(this.groupBox_TargetDatabase);
             this.panel_ExportControls.Controls.Add(this.groupBox_ExportToAs);
             this.panel_ExportControls.Controls.Add(this.groupBox_ExportObjects);
@@ -1575,18 +1575,18 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
             this.panel_ExportControls.Size = new System.Drawing.Size(803, 374);
             this.panel_ExportControls.TabIndex = 0;
             // 
-            // groupBox1
+            // groupBox_OutputMode
             // 
-            this.groupBox1.Controls.Add(this.radioButton_WithEncryption);
-            this.groupBox1.Controls.Add(this.radioButton_WithoutEncryption);
-            this.groupBox1.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.groupBox1.Location = new System.Drawing.Point(264, 54);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(406, 43);
-            this.groupBox1.TabIndex = 2;
-            this.groupBox1.TabStop = false;
-            this.groupBox1.Text = "Output Mode";
-            this.groupBox1.Enter += new System.EventHandler(this.groupBox1_Enter);
+            this.groupBox_OutputMode.Controls.Add(this.radioButton_WithEncryption);
+            this.groupBox_OutputMode.Controls.Add(this.radioButton_WithoutEncryption);
+            this.groupBox_OutputMode.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.groupBox_OutputMode.Location = new System.Drawing.Point(264, 54);
+            this.groupBox_OutputMode.Name = "groupBox_OutputMode";
+            this.groupBox_OutputMode.Size = new System.Drawing.Size(406, 43);
+            this.groupBox_OutputMode.TabIndex = 2;
+            this.groupBox_OutputMode.TabStop = false;
+            this.groupBox_OutputMode.Text = "Output Mode";
+            this.groupBox_OutputMode.Enter += new System.EventHandler(this.groupBox_OutputMode_Enter);
             // 
             // radioButton_WithEncryption
             // 
@@ -1853,8 +1853,8 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
             this.tableLayoutPanel_Export.ResumeLayout(false);
             this.tableLayoutPanel_ExportBody.ResumeLayout(false);
             this.panel_ExportControls.ResumeLayout(false);
-            this.groupBox1.ResumeLayout(false);
-            this.groupBox1.PerformLayout();
+            this.groupBox_OutputMode.ResumeLayout(false);
+            this.groupBox_OutputMode.PerformLayout();
             this.groupBox_TargetDatabase.ResumeLayout(false);
             this.groupBox_TargetDatabase.PerformLayout();
             this.groupBox_ExportUserCredentials.ResumeLayout(false);
@@ -1892,7 +1892,7 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
         private TextBox textBox_ExportUserName;
         private TreeView treeView_ExportObjects;
         public TreeView treeView_PreviewObjects;
-        private GroupBox groupBox1;
+        private GroupBox groupBox_OutputMode;
         public RadioButton radioButton_WithEncryption;
         public RadioButton radioButton_WithoutEncryption;
 
