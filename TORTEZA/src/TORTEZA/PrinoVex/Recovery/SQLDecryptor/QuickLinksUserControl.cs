@@ -92,8 +92,8 @@ namespace TORTEZA.PrinoVex.Recovery.SQLDecryptor
             try
             {
                 // Same purchase link as the Home Buy button, but here a failure is not logged.
-                string sFilePath = ConfigurationManager.BuyOnlineSite;
-                System.Diagnostics.Process.Start(sFilePath);
+                string sUrl = ConfigurationManager.BuyOnlineSite;
+                System.Diagnostics.Process.Start(sUrl);
             }
             catch (Exception)
             {
